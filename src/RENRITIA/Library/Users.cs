@@ -7,8 +7,6 @@ namespace RENRITIA.Library
     using MicroFour.StrataFrame;
     using MicroFour.StrataFrame.Data;
     using MicroFour.StrataFrame.Business;
-    using BE = MicroFour.StrataFrame.Business.BusinessException;
-    using ENV = MicroFour.StrataFrame.Configuration.SessionParameters;
 
     /// <summary>
     /// Users Business Object Library Class
@@ -669,7 +667,12 @@ namespace RENRITIA.Library
 
 		public void FillByLoginName(string loginName)
 		{
-		
+			using (Microsoft.Data.SqlClient.SqlCommand cmd = new Microsoft.Data.SqlClient.SqlCommand())
+			{
+				cmd.CommandText = "SELECT " + this.AllFieldNames + " FROM [" + this.TableName + "] WHERE [LogonName] = @LogonName";
+				cmd.Parameters.AddWithValue("@LogonName", loginName);
+				this.FillDataTable(cmd);
+			}
 		}
 
         private void Users_CheckRulesOnCurrentRow(MicroFour.StrataFrame.Business.CheckRulesEventArgs e)

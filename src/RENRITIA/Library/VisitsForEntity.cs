@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using System.Security.Permissions;
 using MicroFour.StrataFrame.Business;
 using MicroFour.StrataFrame.Security;
-using MicroFour.StrataFrame.ExceptionManagement;
 using MicroFour.StrataFrame.Data;
 using MicroFour.StrataFrame.UI.Windows.Forms;
 
