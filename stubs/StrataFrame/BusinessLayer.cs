@@ -19,6 +19,7 @@ namespace MicroFour.StrataFrame.Business
     /// current row that the typed properties of the derived class read and write.
     /// </summary>
     [Serializable]
+    [KnownType(typeof(DataTable))]
     public abstract class BusinessLayer : Component, ICustomTypeDescriptor, ISerializable
     {
         public delegate void CheckRulesOnCurrentRowEventHandler(CheckRulesEventArgs e);
