@@ -12,20 +12,20 @@ namespace RENRITIA.Library.Tests
     /// </summary>
     internal static class CrmDatabase
     {
-        private static readonly Lazy<string> Path = new Lazy<string>(Create);
+        private static readonly Lazy<string> DatabaseFile = new Lazy<string>(Create);
 
         public static void Use()
         {
-            _ = Path.Value;
+            _ = DatabaseFile.Value;
         }
 
         private static string Create()
         {
-            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "crm-tests-" + Guid.NewGuid().ToString("N") + ".db");
+            string path = Path.Combine(Path.GetTempPath(), "crm-tests-" + Guid.NewGuid().ToString("N") + ".db");
             using (SqliteConnection conn = new SqliteConnection("Data Source=" + path))
             {
                 conn.Open();
-                using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(System.IO.Path.Combine(AppContext.BaseDirectory, "CRM.sql")), conn))
+                using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "CRM.sql")), conn))
                     cmd.ExecuteNonQuery();
                 Insert(conn, "Users", "jdoe", "Jane Doe", "Admin");
                 Insert(conn, "Users", "asmith", "Al Smith", "User");
