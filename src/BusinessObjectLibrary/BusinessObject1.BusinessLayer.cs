@@ -88,11 +88,11 @@ namespace BusinessObjectLibrary
 
 		#region Methods
 		/// <summary> 
-		/// Returns all rows ItemCount
+		/// Returns all rows with their ItemsCount
 		/// </summary>
 		public void FillAll()
 		{
-			FillDataTable("SELECT * AS ItemCount FROM Movies");
+			FillDataTable("SELECT *, COUNT(*) OVER () AS ItemsCount FROM Movies");
 		}
 		#endregion // Methods
  
