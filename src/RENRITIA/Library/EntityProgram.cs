@@ -400,7 +400,7 @@ namespace RENRITIA.Library
 		/// </summary>
 		private static Dictionary<string, int> _FieldNativeDbTypes = new Dictionary<string, int>(2)
 			{
-				{ "MRN", 22 }, { "EnrolledProgram", 22 }
+				{ "MRN", (int)SqlDbType.VarChar }, { "EnrolledProgram", (int)SqlDbType.VarChar }
 			};
 
 		/// <summary>

@@ -391,7 +391,7 @@ namespace RENRITIA.Library
 		/// </summary>
 		private static Dictionary<string, int> _FieldNativeDbTypes = new Dictionary<string, int>(1)
 			{
-				{ "ProgramName", 22 }
+				{ "ProgramName", (int)SqlDbType.VarChar }
 			};
 
 		/// <summary>

@@ -518,18 +518,18 @@ static VisitsForEntity() {
     _FieldLengths.Add("CurrLocation", 12);
 
     _FieldNativeDbTypes = new Dictionary<string, int>(10);
-    // These codes line up with FieldDbTypes: 3 for every fixed-length string, 22 for every
-    // variable-length string, and 4 for the date.
-    _FieldNativeDbTypes.Add("VisitID", 3);
-    _FieldNativeDbTypes.Add("MRN", 22);
-    _FieldNativeDbTypes.Add("PatientClass", 3);
-    _FieldNativeDbTypes.Add("AdmissionType", 3);
-    _FieldNativeDbTypes.Add("AdmitDate", 4);
-    _FieldNativeDbTypes.Add("Service", 22);
-    _FieldNativeDbTypes.Add("Clinic", 22);
-    _FieldNativeDbTypes.Add("PatientType", 22);
-    _FieldNativeDbTypes.Add("FinancialClass", 22);
-    _FieldNativeDbTypes.Add("CurrLocation", 22);
+    // These line up with FieldDbTypes: Char for every fixed-length string, VarChar for every
+    // variable-length string, and DateTime for the date.
+    _FieldNativeDbTypes.Add("VisitID", (int)SqlDbType.Char);
+    _FieldNativeDbTypes.Add("MRN", (int)SqlDbType.VarChar);
+    _FieldNativeDbTypes.Add("PatientClass", (int)SqlDbType.Char);
+    _FieldNativeDbTypes.Add("AdmissionType", (int)SqlDbType.Char);
+    _FieldNativeDbTypes.Add("AdmitDate", (int)SqlDbType.DateTime);
+    _FieldNativeDbTypes.Add("Service", (int)SqlDbType.VarChar);
+    _FieldNativeDbTypes.Add("Clinic", (int)SqlDbType.VarChar);
+    _FieldNativeDbTypes.Add("PatientType", (int)SqlDbType.VarChar);
+    _FieldNativeDbTypes.Add("FinancialClass", (int)SqlDbType.VarChar);
+    _FieldNativeDbTypes.Add("CurrLocation", (int)SqlDbType.VarChar);
 
     _FieldPermissionKeys = new Dictionary<string, string>(10);
     // Every field gets an entry, even with no key, so a lookup by any column name finds one.
