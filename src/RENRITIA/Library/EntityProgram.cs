@@ -270,8 +270,7 @@ namespace RENRITIA.Library
 		/// <param name="ErrorMessage">Error Message to display to the user</param>
 		protected void AddBrokenRule(EntityProgramFieldNames Field, string ErrorMessage)
 		{
-			// The cast selects the base overload that takes Enum.
-			base.AddBrokenRule((Enum)Field, ErrorMessage);
+			base.AddBrokenRule(Field, ErrorMessage);
 		}
 
 		/// <summary>
@@ -292,8 +291,7 @@ namespace RENRITIA.Library
 		/// <param name="ErrorMessageKey">The key in the business error messages file for the error message.</param>
 		protected void AddBrokenRuleByKey(EntityProgramFieldNames Field, string ErrorMessageKey)
 		{
-			// The cast selects the base overload that takes Enum.
-			base.AddBrokenRuleByKey((Enum)Field, ErrorMessageKey);
+			base.AddBrokenRuleByKey(Field, ErrorMessageKey);
 		}
 
 		/// <summary>

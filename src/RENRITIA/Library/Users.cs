@@ -283,7 +283,7 @@ namespace RENRITIA.Library
             }
             set
             {
-                this.CurrentRow[UsersFieldNames.LogonName.ToString()] = (string)value;
+                this.CurrentRow[UsersFieldNames.LogonName.ToString()] = value;
             }
         }
 
@@ -304,7 +304,7 @@ namespace RENRITIA.Library
             }
             set
             {
-                this.CurrentRow[UsersFieldNames.FullName.ToString()] = (string)value;
+                this.CurrentRow[UsersFieldNames.FullName.ToString()] = value;
             }
         }
 
@@ -325,7 +325,7 @@ namespace RENRITIA.Library
             }
             set
             {
-                this.CurrentRow[UsersFieldNames.Permission.ToString()] = (string)value;
+                this.CurrentRow[UsersFieldNames.Permission.ToString()] = value;
             }
         }
         
